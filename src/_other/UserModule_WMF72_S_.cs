@@ -456,10 +456,10 @@ private object FROM_DEVICE__DOLLAR___OnChange_5 (object __EventInfo__)
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 344;
-                                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (Functions.TestForTrue  ( Functions.BoolToInt (OUTPUT  .UshortValue == 2 ) ) && Functions.TestForTrue  ( Functions.BoolToInt (WINDOW_TMP == 5) ) ) )) 
+                                                    if ( Functions.TestForTrue  ( Functions.BoolToInt (Functions.TestForTrue  ( Functions.BoolToInt (OUTPUT  .UshortValue == 2 ) ) && Functions.TestForTrue  ( Functions.BoolToInt (WINDOW_TMP == 1) ) ) )) 
                                                         { 
                                                         __context__.SourceCodeLine = 346;
-                                                        (WINDOW_INPUT_FB[ 5 ].Value) = (Functions.Atoi( TEMP_MSG )) ; 
+                                                        (WINDOW_INPUT_FB[ 1 ].Value) = (Functions.Atoi( TEMP_MSG )) ; 
                                                         } 
                                                     
                                                     }
@@ -490,7 +490,7 @@ private object FROM_DEVICE__DOLLAR___OnChange_5 (object __EventInfo__)
                                                         if ( Functions.TestForTrue  ( Functions.BoolToInt (Functions.TestForTrue  ( Functions.BoolToInt (OUTPUT  .UshortValue == 1 ) ) && Functions.TestForTrue  ( Functions.BoolToInt (WINDOW_TMP == 1) ) ) )) 
                                                             { 
                                                             __context__.SourceCodeLine = 361;
-                                                            (WINDOW_INPUT_FB[ 1 ].Value) = (Functions.Atoi( TEMP_MSG )) ; 
+                                                            (WINDOW_INPUT_FB[ 5 ].Value) = (Functions.Atoi( TEMP_MSG )) ; 
                                                             } 
                                                         
                                                         }
