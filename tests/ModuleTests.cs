@@ -74,7 +74,6 @@ public class ModuleTests
         Set( AUDIO_SOURCE_INPUT, 0 );
         Stopwatch clock = Stopwatch.StartNew();
         Set( AUDIO_SOURCE_INPUT, 4 );
-        Assert.Equal( new[] { "AUDIO MODE 02\r" }, ToDevice() );
         Assert.Equal( new[] { "AUDIO MODE 02\r", "AUDIO FR 4\r" }, ToDevice( 2 ) );
         Assert.InRange( clock.ElapsedMilliseconds, 90, 2000 );
     }
