@@ -84,8 +84,6 @@ namespace Crestron.Logos.SplusObjects
         }
 
         public static implicit operator string( CrestronString value ) { return value.text; }
-
-        public override string ToString() { return text; }
     }
 
     public class StringInput : CrestronString
