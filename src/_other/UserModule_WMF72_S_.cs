@@ -375,7 +375,7 @@ private object FROM_DEVICE__DOLLAR___OnChange_5 (object __EventInfo__)
                                     if ( Functions.TestForTrue  ( Functions.Find( "Analogue and HDMI" , TEMP_MSG ) )) 
                                         { 
                                         __context__.SourceCodeLine = 304;
-                                        (AUDIO_OUT_MODE_FB  .Value) = (ushort) ( SPDIF ) ; 
+                                        (AUDIO_OUT_MODE_FB  .Value) = (ushort) ( AnaHDMI ) ; 
                                         } 
                                     
                                     else 
@@ -384,7 +384,7 @@ private object FROM_DEVICE__DOLLAR___OnChange_5 (object __EventInfo__)
                                         if ( Functions.TestForTrue  ( Functions.Find( "Analogue only" , TEMP_MSG ) )) 
                                             { 
                                             __context__.SourceCodeLine = 308;
-                                            (AUDIO_OUT_MODE_FB  .Value) = (ushort) ( AnaHDMI ) ; 
+                                            (AUDIO_OUT_MODE_FB  .Value) = (ushort) ( SPDIF ) ; 
                                             } 
                                         
                                         else 
